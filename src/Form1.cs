@@ -53,8 +53,9 @@ namespace Editor
             else
             {
                 // When a file is selected, the new entry goes beside it: its key is the file's
-                // folder, i.e. the path cut at the last backslash.
-                newNode = treeView.SelectedNode.Parent.Nodes.Add( treeView.SelectedNode.Name.Substring(0, treeView.SelectedNode.Name.LastIndexOf(@"\")), "",  1);
+                // folder, i.e. the path cut at the last backslash or system separator.
+                int cut = Math.Max(treeView.SelectedNode.Name.LastIndexOf(@"\"), treeView.SelectedNode.Name.LastIndexOf(Path.DirectorySeparatorChar));
+                newNode = treeView.SelectedNode.Parent.Nodes.Add( treeView.SelectedNode.Name.Substring(0, cut), "",  1);
                 treeView.SelectedNode.Parent.Expand();
             }
             // Label editing is switched on only for this one edit; treeViewAfterLabelEdit switches
@@ -533,6 +534,7 @@ namespace Editor
             {
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
+            fn.Text = "";
             // when exploring a pbo we should not kill the dir
             if ((treeView.Nodes.Count == 0) || (treeView.SelectedNode == null))
             {
@@ -623,9 +625,17 @@ namespace Editor
         {
         }
 
-        private void openPBOFileDialog_FileOk(object sender, CancelEventArgs e)
+        private void openFileDialog_FileOk(object sender, CancelEventArgs e)
         {
             
+        }
+
+        private void savePBOFileDialog_FileOk(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void exportLastSessionAsMissionPackToolStripMenuItem_Click(object sender, EventArgs e)
+        {
         }
 
         private void changeWorkDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
@@ -658,18 +668,20 @@ namespace Editor
             foreach (string subDir in System.IO.Directory.GetDirectories(startDir))
             {
                 string dirName = subDir;
-                // The folder label keeps its leading backslash (for "C:\m\sub" the label is
-                // "\sub"). Other handlers test Text.StartsWith("\") to tell folders from files, so
+                // The folder label keeps its leading backslash (for "C:\m\sub" or "/m/sub" the label
+                // is "\sub"). Other handlers test Text.StartsWith("\") to tell folders from files, so
                 // this prefix has to be kept.
-                TreeNode aNode = currentNode.Nodes.Add(subDir, dirName.Substring(dirName.LastIndexOf(@"\"), dirName.Length - dirName.LastIndexOf(@"\")), 1);
+                int cut = Math.Max(dirName.LastIndexOf(@"\"), dirName.LastIndexOf(Path.DirectorySeparatorChar));
+                TreeNode aNode = currentNode.Nodes.Add(subDir, @"\" + dirName.Substring(cut + 1), 1);
             	treeViewAddFolder(aNode, subDir);
             }
             foreach (string fileName in System.IO.Directory.GetFiles(startDir))
             {
                 // .exe, .pbo and .txt files are left out of the tree; the EndsWith checks are
                 // case-sensitive, so ".TXT" would still be listed.
+                int cut = Math.Max(fileName.LastIndexOf(@"\"), fileName.LastIndexOf(Path.DirectorySeparatorChar));
                 if ((!fileName.EndsWith(".exe")) & (!fileName.EndsWith(".pbo")) & (!fileName.EndsWith(".txt")))
-                    currentNode.Nodes.Add(fileName, fileName.Substring(fileName.LastIndexOf(@"\") + 1, fileName.Length - (fileName.LastIndexOf(@"\") + 1)), fileNameToImIndex(fileName));
+                    currentNode.Nodes.Add(fileName, fileName.Substring(cut + 1, fileName.Length - (cut + 1)), fileNameToImIndex(fileName));
             }
         }
         #endregion
