@@ -627,15 +627,46 @@ namespace Editor
 
         private void openFileDialog_FileOk(object sender, CancelEventArgs e)
         {
-            
+            String fileName = openFileDialog.FileName;
+            if (fileNameToImIndex(fileName) == 0)
+            {
+                // pbo opens as a directory of the last session, replacing one of the same name
+                String dirName = Path.Combine(Application.StartupPath, Path.GetFileNameWithoutExtension(fileName));
+                TreeNode session = treeView.Nodes[Application.StartupPath];
+                fn.Text = "";
+                session.Nodes.RemoveByKey(dirName);
+                if (System.IO.Directory.Exists(dirName))
+                    System.IO.Directory.Delete(dirName, true);
+                Pbo.Unpack(fileName, dirName);
+                treeViewAddFolder(session.Nodes.Add(dirName, @"\" + Path.GetFileNameWithoutExtension(fileName), 1), dirName);
+                session.Expand();
+            }
+            else
+            {
+                // any other file is opened as a top level file node
+                treeView.SelectedNode = treeView.Nodes.Add(fileName, Path.GetFileName(fileName), fileNameToImIndex(fileName));
+            }
         }
 
         private void savePBOFileDialog_FileOk(object sender, CancelEventArgs e)
         {
+            // the selected folder is packed, replacing a file that is there
+            Pbo.Pack(treeView.SelectedNode.Name, savePBOFileDialog.FileName);
         }
 
         private void exportLastSessionAsMissionPackToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // save the opened file
+            if (fn.Text.Length > 0)
+            {
+                richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
+            }
+            // every folder of the last session becomes <chosen folder>\<folder name>.pbo
+            if (selectExportDirDialog.ShowDialog() == DialogResult.OK)
+            {
+                foreach (string subDir in System.IO.Directory.GetDirectories(Application.StartupPath))
+                    Pbo.Pack(subDir, Path.Combine(selectExportDirDialog.SelectedPath, Path.GetFileName(subDir) + ".pbo"));
+            }
         }
 
         private void changeWorkDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
