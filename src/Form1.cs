@@ -708,9 +708,9 @@ namespace Editor
             }
             foreach (string fileName in System.IO.Directory.GetFiles(startDir))
             {
+                int cut = Math.Max(fileName.LastIndexOf(@"\"), fileName.LastIndexOf(Path.DirectorySeparatorChar));
                 // .exe, .pbo and .txt files are left out of the tree; the EndsWith checks are
                 // case-sensitive, so ".TXT" would still be listed.
-                int cut = Math.Max(fileName.LastIndexOf(@"\"), fileName.LastIndexOf(Path.DirectorySeparatorChar));
                 if ((!fileName.EndsWith(".exe")) & (!fileName.EndsWith(".pbo")) & (!fileName.EndsWith(".txt")))
                     currentNode.Nodes.Add(fileName, fileName.Substring(cut + 1, fileName.Length - (cut + 1)), fileNameToImIndex(fileName));
             }
