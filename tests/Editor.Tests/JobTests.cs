@@ -18,8 +18,8 @@ namespace Editor.Tests
         void New(string label)
         {
             Click("newToolStripMenuItem");
-            TreeNode node = Tree.SelectedNode == null || !Tree.SelectedNode.Text.StartsWith(@"\") ? null : Tree.SelectedNode;
-            node = (node ?? Tree.SelectedNode.Parent).Nodes.Cast<TreeNode>().Last();
+            TreeNode parent = Tree.SelectedNode.Text.StartsWith(@"\") ? Tree.SelectedNode : Tree.SelectedNode.Parent;
+            TreeNode node = parent.Nodes[parent.Nodes.Count - 1];
             Tree.Controls.OfType<TextBox>().Single().Text = label;
             node.EndEdit(false);
         }

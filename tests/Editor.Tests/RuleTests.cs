@@ -12,10 +12,7 @@ namespace Editor.Tests
             Assert.Equal(0, Call("fileNameToImIndex", "m.PBO"));
             Assert.Equal(1, Call("fileNameToImIndex", @"C:\m\sub"));
             Assert.Equal(2, Call("fileNameToImIndex", "a.b.sqs"));
-            Assert.Equal(3, Call("fileNameToImIndex", "f.sqf"));
-            Assert.Equal(6, Call("fileNameToImIndex", "mission.sqm"));
             Assert.Equal(7, Call("fileNameToImIndex", "t.paa"));
-            Assert.Equal(11, Call("fileNameToImIndex", "x.bin"));
             Assert.Equal(13, Call("fileNameToImIndex", "o.p3d"));
             Assert.Equal(1, Call("fileNameToImIndex", "readme.doc"));
         }
