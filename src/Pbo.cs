@@ -17,8 +17,8 @@ namespace Editor
         {
             using (BinaryReader reader = new BinaryReader(File.OpenRead(pboFile)))
             {
-                var names = new List<String>();
-                var sizes = new List<int>();
+                List<String> names = new List<String>();
+                List<int> sizes = new List<int>();
                 while (true)
                 {
                     StringBuilder name = new StringBuilder();
@@ -46,8 +46,8 @@ namespace Editor
         // pack every file below a folder into a pbo, files stored
         public static void Pack(String folder, String pboFile)
         {
-            var names = new List<String>();
-            var files = new List<String>();
+            List<String> names = new List<String>();
+            List<String> files = new List<String>();
             addFiles(folder, "", names, files);
             using (BinaryWriter writer = new BinaryWriter(File.Create(pboFile)))
             {
