@@ -611,7 +611,7 @@ namespace Editor
             saveFileDialog.FileName = treeView.SelectedNode.Name;
             
             saveFileDialog.DefaultExt = filter;
-            saveFileDialog.Filter = filter + " file|" + filter;
+            saveFileDialog.Filter = filter + " file|*." + filter;
             saveFileDialog.ShowDialog();
 
             return;
@@ -806,6 +806,9 @@ namespace Editor
         }
         private void saveFileDialog_FileOk(object sender, CancelEventArgs e)
         {
+            // Saved as itself, the file stays: it already holds the editor text.
+            if (Path.GetFullPath(saveFileDialog.FileName) == Path.GetFullPath(treeView.SelectedNode.Name))
+                return;
 
             // File.Copy without the overwrite flag throws if the target exists, so an existing
             // target is deleted first.

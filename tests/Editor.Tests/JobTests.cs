@@ -132,6 +132,8 @@ namespace Editor.Tests
             Type("exit\n");
             Answer(() => Click("saveToolStripMenuItem"));
             SaveFileDialog dialog = Get<SaveFileDialog>("saveFileDialog");
+            Call("saveFileDialog_FileOk", dialog, new System.ComponentModel.CancelEventArgs());
+            Assert.StartsWith("exit\n; note", File.ReadAllText(Path.Combine(dir, "a.sqs")));
             dialog.FileName = Path.Combine(dir, "copy.sqs");
             File.WriteAllText(dialog.FileName, "old");
             Call("saveFileDialog_FileOk", dialog, new System.ComponentModel.CancelEventArgs());
