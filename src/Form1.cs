@@ -93,11 +93,17 @@ namespace Editor
                   // entry, matching the Name-is-path rule used by the rest of the tree.
                   e.Node.Name = parentNode + @"\" + wtf;
 
+                  // A folder or file of that name is kept as it is; the new entry is dropped.
+                  if (System.IO.Directory.Exists(e.Node.Name) || System.IO.File.Exists(e.Node.Name))
+                  {
+                      System.Windows.Forms.MessageBox.Show(wtf + " exists already.", "User Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                      e.Node.Remove();
+                      return;
+                  }
+
                   if (e.Label.StartsWith(@"\"))
                   {
                       // label is directory
-                      if (System.IO.Directory.Exists(parentNode + @"\" + wtf))
-                          System.IO.Directory.Delete(parentNode + @"\" + wtf, true);
                       System.IO.Directory.CreateDirectory(parentNode + @"\" + wtf);
                       e.Node.ImageIndex = 1;
                   }

@@ -117,7 +117,11 @@ namespace Editor.Tests
 
             int count = Own.Nodes.Count;
             Assert.Equal("Unknown Error", Answer(() => New("noext")));
+            Assert.Equal("User Error", Answer(() => New(@"\sub")));
+            Assert.Equal("User Error", Answer(() => New("a.sqs")));
             Assert.Equal(count, Own.Nodes.Count);
+            Select(Own.Nodes[0].Nodes[0]);
+            Assert.StartsWith("; note", File.ReadAllText(Path.Combine(dir, "a.sqs")));
         }
 
         [Fact]
