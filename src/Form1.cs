@@ -983,9 +983,14 @@ namespace Editor
                 Module1.bn = false; // turn off textChanged event
 
                 // Folder and session nodes run the replacement over every script file below them;
-                // any other node works only on the text in the editor.
-                if ((treeView.SelectedNode.Text.StartsWith(@"\")) || (treeView.SelectedNode.Text.StartsWith(@"#")))
+                // any other node, or none, works only on the text in the editor.
+                if ((treeView.SelectedNode != null) && ((treeView.SelectedNode.Text.StartsWith(@"\")) || (treeView.SelectedNode.Text.StartsWith(@"#"))))
                 {
+                    // save the opened file, as the files below are loaded into the editor
+                    if (fn.Text.Length > 0)
+                    {
+                        richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
+                    }
                     findReplaceFiles(treeView.SelectedNode.Name);
                 }
                 else

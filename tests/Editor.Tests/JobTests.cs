@@ -206,10 +206,14 @@ namespace Editor.Tests
         [Fact]
         public void ReplaceAndReplaceAllOnAFileAndAFolder()
         {
-            Select(Own.Nodes[2]);
-            Editor.Text = "a b a b a";
+            Editor.Text = "a";
             Get<TextBox>("findTextBox").Text = "a";
             Get<TextBox>("replaceTextBox").Text = "cc";
+            Answer(() => Click("ReplaceAll"));
+            Assert.Equal("cc", Editor.Text);
+
+            Select(Own.Nodes[2]);
+            Editor.Text = "a b a b a";
             Click("FindButton");
             Click("ReplaceButton");
             Assert.Equal("cc b a b a", Editor.Text);
@@ -224,10 +228,13 @@ namespace Editor.Tests
             Assert.Equal("cc cc cc cc cc", Editor.Text);
 
             Select(Own.Nodes[0]);
+            Editor.Select(0, 0);
+            Type("e");
             Get<TextBox>("findTextBox").Text = "setdamage";
             Get<TextBox>("replaceTextBox").Text = "setdammage";
             Click("ReplaceAll");
             Assert.Equal("player setdammage 1", File.ReadAllText(Path.Combine(dir, "sub", "d.sqf")));
+            Assert.Equal("ecc cc cc cc cc", File.ReadAllText(Path.Combine(dir, "b.ext")));
         }
 
         [Fact]
