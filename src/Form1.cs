@@ -540,7 +540,6 @@ namespace Editor
             {
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
-            fn.Text = "";
             // when exploring a pbo we should not kill the dir
             if ((treeView.Nodes.Count == 0) || (treeView.SelectedNode == null))
             {
@@ -559,6 +558,10 @@ namespace Editor
                 {
                     System.IO.Directory.Delete(treeView.SelectedNode.Name, true);
                 }
+                // The open file is forgotten once it is gone from the disk, or the next save would
+                // write it back.
+                if (!System.IO.File.Exists(fn.Text))
+                    fn.Text = "";
 
                 treeView.SelectedNode.Remove();
 

@@ -147,6 +147,18 @@ namespace Editor.Tests
         [Fact]
         public void CloseAndRemoveDeletesTheFileOrFolder()
         {
+            Select(Own.Nodes[0]);
+            New(@"\e");
+            New(@"\f");
+            Select(Own.Nodes[2]);
+            Select(Own.Nodes[0].Nodes[1]);
+            Click("closeToolStripMenuItem");
+            Assert.False(Directory.Exists(Path.Combine(dir, "sub", "e")));
+            Editor.Select(0, 0);
+            Type("y");
+            Select(Own.Nodes[1]);
+            Assert.Equal("yx\nhint x", File.ReadAllText(Path.Combine(dir, "b.ext")));
+
             Select(Own.Nodes[1]);
             Click("closeToolStripMenuItem");
             Assert.False(File.Exists(Path.Combine(dir, "a.sqs")));
