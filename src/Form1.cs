@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
-using System.Diagnostics;
 
 
 using System.Runtime.InteropServices;
@@ -112,7 +111,7 @@ namespace Editor
                       // label is file
                       fn.Text = parentNode + @"\" + wtf;
                       richTextBox.Text = "";
-                      e.Node.ImageIndex = fileNameToImIndex(wtf); ;
+                      e.Node.ImageIndex = fileNameToImIndex(wtf);
                   }
 
         }
@@ -413,12 +412,10 @@ namespace Editor
                     // kept as one string token.
                     if ((!isDel) | (quoteStrings))
                     {
-                        // 1.3.1
                         // tokenize text, process tokens;
                         myTerm = myTerm + myWorld;
                         w = w + 1;
                     }
-                    // 1.3.2
                     // if " change behaviour
                     
                     if (myWorld == Char.ToString('\"'))
@@ -455,7 +452,6 @@ namespace Editor
                     if (((isDel) && (!quoteStrings)) | (vitc == length)) // every delimiter is a breakpont hence a word, also at lienbreak
                     {
                 
-                        // 1.3.3
                         // we got self contained text/delimiter now process it
                         Color Phrase = getWordColor(myTerm.ToLower());
 
@@ -580,7 +576,7 @@ namespace Editor
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
 
-            // 1 - if there is nothing in tv skip  
+            // if there is nothing in tv skip  
             if (treeView.Nodes.Count == 0)
             {
                 System.Windows.Forms.MessageBox.Show("There is Nothing Loaded", "User Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -602,7 +598,7 @@ namespace Editor
             String filter;
             // save named
 
-            // 1 -  get filename
+            // get filename
             String mFileName = treeView.SelectedNode.Name;
 
             // Folder and session nodes go to the pbo save dialog instead of the plain file dialog.
@@ -846,7 +842,7 @@ namespace Editor
 
         
 
-        // 1.3.2 file extension determinator util
+        // file extension determinator util
         int fileNameToImIndex(String fileName)
         {
             int mResult;
