@@ -131,26 +131,26 @@ namespace Editor
             // Work happens only when the text is non-empty and all three flags are set; the single
             // & evaluates every operand, which is harmless here because they are plain field
             // reads.
-            if ((richTextBox.Text.Length > 0) & (Module1.bp) & (Module1.bn))
+            if ((richTextBox.Text.Length > 0) & (Module1.highlightSyntax) & (Module1.textChangedOn))
             {
 
                 int cline = richTextBox.GetLineFromCharIndex(richTextBox.SelectionStart);
                 int cindex = richTextBox.GetFirstCharIndexOfCurrentLine();
 
-                // A line is re-coloured on every change when bt is set, or else only once the
-                // caret has moved to another line; in that case it is the line just left (bl,
-                // starting at bj) that gets coloured.
-                if ((Module1.bt) | (Module1.bl != cline))
+                // A line is re-coloured on every change when highlightAlways is set, or else only
+                // once the caret has moved to another line; in that case it is the line just left
+                // (lastLine, starting at lastLineStart) that gets coloured.
+                if ((Module1.highlightAlways) | (Module1.lastLine != cline))
                 {
                     // highlightLineSyntax moves the selection to paint, so the caret and selection
                     // are saved here and put back below, or typing would continue at the wrong
                     // place.
                     int a = richTextBox.SelectionStart;
                     int x = richTextBox.SelectionLength;
-                    if (Module1.bt)
+                    if (Module1.highlightAlways)
                         highlightLineSyntax(cindex, richTextBox.Lines[cline]);
-                    else if (Module1.bl < richTextBox.Lines.Length)
-                        highlightLineSyntax(Module1.bj, richTextBox.Lines[Module1.bl]);
+                    else if (Module1.lastLine < richTextBox.Lines.Length)
+                        highlightLineSyntax(Module1.lastLineStart, richTextBox.Lines[Module1.lastLine]);
                     richTextBox.SelectionStart = a;
                     richTextBox.SelectionLength = x;
                     // Resetting the selection colour to black keeps the next typed characters from
@@ -161,8 +161,8 @@ namespace Editor
 
                 // Remember this caret line and its start offset so the next change can tell
                 // whether the caret has left it.
-                Module1.bl = cline;
-                Module1.bj = cindex;
+                Module1.lastLine = cline;
+                Module1.lastLineStart = cindex;
             }
         }
         // process button event
@@ -173,9 +173,9 @@ namespace Editor
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
             // process changes
-            Module1.bt = !Module1.bt;
+            Module1.highlightAlways = !Module1.highlightAlways;
             // mark menuitem checked
-            alwaysToolStripMenuItem.Checked = Module1.bt;
+            alwaysToolStripMenuItem.Checked = Module1.highlightAlways;
         }
         // process button event
         private void atOpenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -185,9 +185,9 @@ namespace Editor
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
              // process changes
-             Module1.br = !Module1.br;
+             Module1.highlightAtOpen = !Module1.highlightAtOpen;
               // mark menuitem checked
-              atOpenToolStripMenuItem.Checked = Module1.br;
+              atOpenToolStripMenuItem.Checked = Module1.highlightAtOpen;
         }
         private void highlightSyntaxToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -197,19 +197,19 @@ namespace Editor
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
             // process changes
-            Module1.bp = !Module1.bp;
+            Module1.highlightSyntax = !Module1.highlightSyntax;
             // mark menuitem checked
-            highlightSyntaxToolStripMenuItem.Checked = Module1.bp;
+            highlightSyntaxToolStripMenuItem.Checked = Module1.highlightSyntax;
 
-            if (Module1.bp)
+            if (Module1.highlightSyntax)
             {
                 int a = richTextBox.SelectionStart;
                 int x;
                 x = richTextBox.SelectionLength;
                 
-                Module1.bn = false; //turn off textchanged event
+                Module1.textChangedOn = false; //turn off textchanged event
                 highlightPageSyntax();
-                Module1.bn = true;
+                Module1.textChangedOn = true;
                 richTextBox.SelectionStart = a;
                 richTextBox.SelectionLength = x;
                 Color bl = Color.Black;
@@ -751,16 +751,17 @@ namespace Editor
                 case 2: // sqs
                 case 3: // sqf
                     
-                    // Page highlighting on load happens only when both bp and br are set.
-                    Module1.bn = false;
+                    // Page highlighting on load happens only when both highlightSyntax and
+                    // highlightAtOpen are set.
+                    Module1.textChangedOn = false;
                     
                     richTextBox.LoadFile(fnn, RichTextBoxStreamType.PlainText);
                     fn.Text = fnn;
                     
-                    if ((Module1.bp) && (Module1.br))
+                    if ((Module1.highlightSyntax) && (Module1.highlightAtOpen))
                         highlightPageSyntax();
                     
-                    Module1.bn = true;
+                    Module1.textChangedOn = true;
                     
                     break;
                 case 4: // ext
@@ -979,7 +980,7 @@ namespace Editor
         {
             if (findTextBox.Text.Length >= 1)
             {
-                Module1.bn = false; // turn off textChanged event
+                Module1.textChangedOn = false; // turn off textChanged event
 
                 // Folder and session nodes run the replacement over every script file below them;
                 // any other node, or none, works only on the text in the editor.
@@ -996,7 +997,7 @@ namespace Editor
                 {
                     ReplaceAll_inRichTextBox();
                 }
-                Module1.bn = true; // turn on highlighting
+                Module1.textChangedOn = true; // turn on highlighting
             }
         }
         private void ReplaceAll_inRichTextBox()

@@ -3,11 +3,11 @@ namespace Editor
     // Flags shared by the editor's handlers.
     static class Module1
     {
-        public static bool bp = true; // Options > Highlight Syntax
-        public static bool bt = true; // Highlight Syntax > Always
-        public static bool br = true; // Highlight Syntax > At Open
-        public static bool bn = true; // text-change processing, off around bulk changes
-        public static int bl;         // caret line last seen
-        public static int bj;         // first character index of that line
+        public static bool highlightSyntax = true; // Options > Highlight Syntax
+        public static bool highlightAlways = true; // Highlight Syntax > Always
+        public static bool highlightAtOpen = true; // Highlight Syntax > At Open
+        public static bool textChangedOn = true;   // text-change processing, off around bulk changes
+        public static int lastLine;      // caret line last seen
+        public static int lastLineStart; // first character index of that line
     }
 }

@@ -19,7 +19,7 @@ namespace Editor.Tests
 
         protected Harness()
         {
-            foreach (string flag in new[] { "bp", "bt", "br", "bn" })
+            foreach (string flag in new[] { "highlightSyntax", "highlightAlways", "highlightAtOpen", "textChangedOn" })
                 typeof(Form1).Assembly.GetType("Editor.Module1").GetField(flag).SetValue(null, true);
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
             File.WriteAllText(Path.Combine(dir, "a.sqs"), "; note\nhint \"hi there\"\nif _x then exit");
