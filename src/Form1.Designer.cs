@@ -80,7 +80,7 @@ namespace Editor
             }
         }
         
-        private void ex()
+        private void disposeComponents()
         {
             if (components != null)
             {
@@ -94,7 +94,7 @@ namespace Editor
             {
                 try
                 {
-                    ex();
+                    disposeComponents();
                 }
                 finally
                 {
@@ -382,7 +382,7 @@ namespace Editor
             // 
             // selectExportDirDialog
             // 
-            this.selectExportDirDialog.HelpRequest += new System.EventHandler(this.selectWorkDirDialog_HelpRequest);
+            this.selectExportDirDialog.HelpRequest += new System.EventHandler(this.selectExportDirDialog_HelpRequest);
             // 
             // savePBOFileDialog
             // 

@@ -86,16 +86,16 @@ namespace Editor
                       return;
                   }
 
-                  string wtf = e.Label;
+                  string newName = e.Label;
                   string parentNode = e.Node.Name;
                   // The node Name turns from the parent folder into the full path of the new
                   // entry, matching the Name-is-path rule used by the rest of the tree.
-                  e.Node.Name = parentNode + @"\" + wtf;
+                  e.Node.Name = parentNode + @"\" + newName;
 
                   // A folder or file of that name is kept as it is; the new entry is dropped.
                   if (System.IO.Directory.Exists(e.Node.Name) || System.IO.File.Exists(e.Node.Name))
                   {
-                      System.Windows.Forms.MessageBox.Show(wtf + " exists already.", "User Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                      System.Windows.Forms.MessageBox.Show(newName + " exists already.", "User Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                       e.Node.Remove();
                       return;
                   }
@@ -103,15 +103,15 @@ namespace Editor
                   if (e.Label.StartsWith(@"\"))
                   {
                       // label is directory
-                      System.IO.Directory.CreateDirectory(parentNode + @"\" + wtf);
+                      System.IO.Directory.CreateDirectory(parentNode + @"\" + newName);
                       e.Node.ImageIndex = 1;
                   }
                   else
                   {
                       // label is file
-                      fn.Text = parentNode + @"\" + wtf;
+                      fn.Text = parentNode + @"\" + newName;
                       richTextBox.Text = "";
-                      e.Node.ImageIndex = fileNameToImIndex(wtf);
+                      e.Node.ImageIndex = fileNameToImIndex(newName);
                   }
 
         }
@@ -145,14 +145,14 @@ namespace Editor
                     // highlightLineSyntax moves the selection to paint, so the caret and selection
                     // are saved here and put back below, or typing would continue at the wrong
                     // place.
-                    int a = richTextBox.SelectionStart;
-                    int x = richTextBox.SelectionLength;
+                    int selectionStart = richTextBox.SelectionStart;
+                    int selectionLength = richTextBox.SelectionLength;
                     if (Module1.highlightAlways)
                         highlightLineSyntax(cindex, richTextBox.Lines[cline]);
                     else if (Module1.lastLine < richTextBox.Lines.Length)
                         highlightLineSyntax(Module1.lastLineStart, richTextBox.Lines[Module1.lastLine]);
-                    richTextBox.SelectionStart = a;
-                    richTextBox.SelectionLength = x;
+                    richTextBox.SelectionStart = selectionStart;
+                    richTextBox.SelectionLength = selectionLength;
                     // Resetting the selection colour to black keeps the next typed characters from
                     // inheriting the last colour painted.
                     Color bl = Color.Black;
@@ -203,15 +203,15 @@ namespace Editor
 
             if (Module1.highlightSyntax)
             {
-                int a = richTextBox.SelectionStart;
-                int x;
-                x = richTextBox.SelectionLength;
+                int selectionStart = richTextBox.SelectionStart;
+                int selectionLength;
+                selectionLength = richTextBox.SelectionLength;
                 
                 Module1.textChangedOn = false; //turn off textchanged event
                 highlightPageSyntax();
                 Module1.textChangedOn = true;
-                richTextBox.SelectionStart = a;
-                richTextBox.SelectionLength = x;
+                richTextBox.SelectionStart = selectionStart;
+                richTextBox.SelectionLength = selectionLength;
                 Color bl = Color.Black;
                 richTextBox.SelectionColor = bl;
             }
@@ -342,15 +342,15 @@ namespace Editor
         void highlightPageSyntax()
         {
             // page level syntax highlighting
-            int a = -1, r = 0;
+            int lineStart = -1, lineLength = 0;
             foreach (object line in richTextBox.Lines)
             {
                 // Each line starts one past the end of the previous one, which assumes a single
                 // newline character between lines. For the lines "ab" and "c": the first starts at
                 // -1+0+1 = 0, the second at 0+2+1 = 3.
-                a = r + a + 1;
-                r = line.ToString().Length;
-                highlightLineSyntax(a, line.ToString());
+                lineStart = lineLength + lineStart + 1;
+                lineLength = line.ToString().Length;
+                highlightLineSyntax(lineStart, line.ToString());
             }
 
 
@@ -367,9 +367,9 @@ namespace Editor
             richTextBox.SelectionBackColor = bg;
 
         }
-        void highlightLineSyntax(int SS, String myString)
+        void highlightLineSyntax(int lineStart, String myString)
         {
-            String myWorld;
+            String myChar;
             
             int length = myString.Length;
             
@@ -378,7 +378,7 @@ namespace Editor
             Color lineColor = getLineColor(myString);
             if (lineColor != Color.Black)
             {
-                richTextBox.SelectionStart = SS;
+                richTextBox.SelectionStart = lineStart;
                 richTextBox.SelectionLength = length;
                 richTextBox.SelectionColor = lineColor;
                 Color bgc = richTextBox.BackColor;
@@ -388,37 +388,37 @@ namespace Editor
             {
                 // startIndex is the absolute offset of the token being built and w is its length
                 // so far; both are reset at every token break.
-                int startIndex = SS; // start indice for tokens
+                int startIndex = lineStart; // start indice for tokens
                 int w = 0;
 
-                // vitc counts the characters seen, so vitc == length marks the line's last
-                // character, where the final token is flushed and the balance check runs.
-                int vitc = 0; // visible message breackpoints                               
+                // charsSeen counts the characters seen, so charsSeen == length marks the line's
+                // last character, where the final token is flushed and the balance check runs.
+                int charsSeen = 0;
                 string myTerm = ""; // holder
                 bool quoteStrings = false;//true if inside \" \" or " "
                 // These are running counts for (), {} and []. Each counts up only while it is not
                 // negative, so a closer seen before any opener keeps that count below zero and the
                 // line stays flagged.
-                int bc1 = 0, bc2 = 0, bc3 = 0; // to see if balanced or not - using breakpoints, not tokeninzation 
+                int parens = 0, braces = 0, brackets = 0; // to see if balanced or not - using breakpoints, not tokeninzation 
 
 
                 foreach (object o in myString)
                 {
-                    myWorld = o.ToString();
-                    bool isDel = isDelimiter(myWorld);
+                    myChar = o.ToString();
+                    bool isDel = isDelimiter(myChar);
 
-                    vitc = vitc + 1;
+                    charsSeen = charsSeen + 1;
                     // Inside quotes delimiters become part of the term, so text such as "a b" is
                     // kept as one string token.
                     if ((!isDel) | (quoteStrings))
                     {
                         // tokenize text, process tokens;
-                        myTerm = myTerm + myWorld;
+                        myTerm = myTerm + myChar;
                         w = w + 1;
                     }
                     // if " change behaviour
                     
-                    if (myWorld == Char.ToString('\"'))
+                    if (myChar == Char.ToString('\"'))
                     {
                         
                         // process text within " "
@@ -449,7 +449,7 @@ namespace Editor
                     // A delimiter outside quotes ends a word, and so does the last character of
                     // the line, so a word at the end of a line with no delimiter after it is still
                     // coloured.
-                    if (((isDel) && (!quoteStrings)) | (vitc == length)) // every delimiter is a breakpont hence a word, also at lienbreak
+                    if (((isDel) && (!quoteStrings)) | (charsSeen == length)) // every delimiter is a breakpont hence a word, also at lienbreak
                     {
                 
                         // we got self contained text/delimiter now process it
@@ -472,28 +472,28 @@ namespace Editor
                         w = 0;
                         myTerm = "";
                         // count delimiters
-                        if ((myWorld == "(") & (bc1 >= 0))
-                            bc1 = bc1 + 1;
-                        if (myWorld == ")")
-                            bc1 = bc1 - 1;
-                        if ((myWorld == "{") & (bc2 >= 0))
-                            bc2 = bc2 + 1;
-                        if (myWorld == "}")
-                            bc2 = bc2 - 1;
-                        if ((myWorld == "[") & (bc3 >= 0))
-                            bc3 = bc3 + 1;
-                        if (myWorld == "]")
-                            bc3 = bc3 - 1;
+                        if ((myChar == "(") & (parens >= 0))
+                            parens = parens + 1;
+                        if (myChar == ")")
+                            parens = parens - 1;
+                        if ((myChar == "{") & (braces >= 0))
+                            braces = braces + 1;
+                        if (myChar == "}")
+                            braces = braces - 1;
+                        if ((myChar == "[") & (brackets >= 0))
+                            brackets = brackets + 1;
+                        if (myChar == "]")
+                            brackets = brackets - 1;
 
                         // mark line with yellow if not balanced
-                        if (vitc == length)
+                        if (charsSeen == length)
                         {
                             // An open string or any non-zero bracket count at the end of the line
                             // paints the whole line yellow; continue skips the white reset below
                             // so the yellow stays.
-                            if ((quoteStrings) || (bc1 != 0) || (bc2 != 0) || (bc3 != 0))
+                            if ((quoteStrings) || (parens != 0) || (braces != 0) || (brackets != 0))
                             {
-                                richTextBox.SelectionStart = SS;
+                                richTextBox.SelectionStart = lineStart;
                                 richTextBox.SelectionLength = length;
                                 Color yel = Color.Yellow;
                                 richTextBox.SelectionBackColor = yel;
@@ -504,7 +504,7 @@ namespace Editor
 
                     }
                     // reset the line background
-                    richTextBox.SelectionStart = SS;
+                    richTextBox.SelectionStart = lineStart;
                     richTextBox.SelectionLength = length;
                     Color whit = Color.White;
                     richTextBox.SelectionBackColor = whit;
@@ -679,7 +679,7 @@ namespace Editor
 
         }
 
-        private void selectWorkDirDialog_HelpRequest(object sender, EventArgs e)
+        private void selectExportDirDialog_HelpRequest(object sender, EventArgs e)
         {
 
         }
@@ -732,14 +732,14 @@ namespace Editor
             {
                 richTextBox.SaveFile(fn.Text, RichTextBoxStreamType.PlainText);
             }
-            int a;
-            string fnn = e.Node.Name;
+            int imageIndex;
+            string fileName = e.Node.Name;
             // load something
 
-            a = fileNameToImIndex(fnn);
+            imageIndex = fileNameToImIndex(fileName);
             // Only the text kinds are loaded into the editor. Folders, pbo files, images and the
             // other binary kinds are ignored, so whatever text was shown before stays on screen.
-            switch (a)
+            switch (imageIndex)
             {
                 // text files
                 case 0: // pbo
@@ -755,8 +755,8 @@ namespace Editor
                     // highlightAtOpen are set.
                     Module1.textChangedOn = false;
                     
-                    richTextBox.LoadFile(fnn, RichTextBoxStreamType.PlainText);
-                    fn.Text = fnn;
+                    richTextBox.LoadFile(fileName, RichTextBoxStreamType.PlainText);
+                    fn.Text = fileName;
                     
                     if ((Module1.highlightSyntax) && (Module1.highlightAtOpen))
                         highlightPageSyntax();
@@ -769,8 +769,8 @@ namespace Editor
                 case 6: // sqm
                 case 8: // html
                 case 12:// cpp
-                    richTextBox.LoadFile(fnn, RichTextBoxStreamType.PlainText);
-                    fn.Text = fnn;
+                    richTextBox.LoadFile(fileName, RichTextBoxStreamType.PlainText);
+                    fn.Text = fileName;
 
                     break;
             }
