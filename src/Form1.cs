@@ -155,8 +155,7 @@ namespace Editor
                     richTextBox.SelectionLength = selectionLength;
                     // Resetting the selection colour to black keeps the next typed characters from
                     // inheriting the last colour painted.
-                    Color bl = Color.Black;
-                    richTextBox.SelectionColor = bl;
+                    richTextBox.SelectionColor = Color.Black;
                 }
 
                 // Remember this caret line and its start offset so the next change can tell
@@ -212,8 +211,7 @@ namespace Editor
                 Module1.textChangedOn = true;
                 richTextBox.SelectionStart = selectionStart;
                 richTextBox.SelectionLength = selectionLength;
-                Color bl = Color.Black;
-                richTextBox.SelectionColor = bl;
+                richTextBox.SelectionColor = Color.Black;
             }
 
         }
@@ -246,8 +244,8 @@ namespace Editor
             string[] myDelimiters = {" ", "=", "!", "{", "}", "(", ")", "[", "]", ",",
                                         "-", "+",  "*", "^", "<",  ">", ";", ":" };
             // find if the word is delimited
-            foreach (object o in myDelimiters)
-            { if (o.ToString() == myString) { return true; } }
+            foreach (string o in myDelimiters)
+            { if (o == myString) { return true; } }
             return false;
             
         }
@@ -310,11 +308,11 @@ namespace Editor
             if (myWord.IndexOf('%') == 0) { return Color.BlueViolet; }
 
             // find if the word is a command
-            foreach (object o in Commands)
-            { if (o.ToString() == myWord) { return Color.Red; } }
+            foreach (string o in Commands)
+            { if (o == myWord) { return Color.Red; } }
             // find if the word is a keyword
-            foreach (object o in IfThen)
-            { if (o.ToString() == myWord) { return Color.Blue; } }
+            foreach (string o in IfThen)
+            { if (o == myWord) { return Color.Blue; } }
 
             // return black, not a keyword
             return Color.Black;
@@ -343,14 +341,14 @@ namespace Editor
         {
             // page level syntax highlighting
             int lineStart = -1, lineLength = 0;
-            foreach (object line in richTextBox.Lines)
+            foreach (string line in richTextBox.Lines)
             {
                 // Each line starts one past the end of the previous one, which assumes a single
                 // newline character between lines. For the lines "ab" and "c": the first starts at
                 // -1+0+1 = 0, the second at 0+2+1 = 3.
                 lineStart = lineLength + lineStart + 1;
-                lineLength = line.ToString().Length;
-                highlightLineSyntax(lineStart, line.ToString());
+                lineLength = line.Length;
+                highlightLineSyntax(lineStart, line);
             }
 
 
@@ -361,10 +359,8 @@ namespace Editor
             // Leaving a zero-length selection in black, on the normal background, stops newly
             // typed text from taking the last token's colour.
             richTextBox.SelectionLength = 0;
-            Color black = Color.Black;
-            richTextBox.SelectionColor = black;
-            Color bg = richTextBox.BackColor;
-            richTextBox.SelectionBackColor = bg;
+            richTextBox.SelectionColor = Color.Black;
+            richTextBox.SelectionBackColor = richTextBox.BackColor;
 
         }
         void highlightLineSyntax(int lineStart, String myString)
@@ -381,8 +377,7 @@ namespace Editor
                 richTextBox.SelectionStart = lineStart;
                 richTextBox.SelectionLength = length;
                 richTextBox.SelectionColor = lineColor;
-                Color bgc = richTextBox.BackColor;
-                richTextBox.SelectionBackColor = bgc;
+                richTextBox.SelectionBackColor = richTextBox.BackColor;
             }
             else
             {
@@ -402,7 +397,7 @@ namespace Editor
                 int parens = 0, braces = 0, brackets = 0; // to see if balanced or not - using breakpoints, not tokeninzation 
 
 
-                foreach (object o in myString)
+                foreach (char o in myString)
                 {
                     myChar = o.ToString();
                     bool isDel = isDelimiter(myChar);
@@ -429,10 +424,8 @@ namespace Editor
                             // string.
                             richTextBox.SelectionStart = startIndex - 1;
                             richTextBox.SelectionLength = w + 1;
-                            Color txt = Color.DarkGoldenrod;
-                            richTextBox.SelectionColor = txt;
-                            Color bgc = richTextBox.BackColor;
-                            richTextBox.SelectionBackColor = bgc;
+                            richTextBox.SelectionColor = Color.DarkGoldenrod;
+                            richTextBox.SelectionBackColor = richTextBox.BackColor;
                         }
 
                         // Whether it opens or closes a string, the quote ends the current token,
@@ -461,8 +454,7 @@ namespace Editor
                             richTextBox.SelectionStart = startIndex;
                             richTextBox.SelectionLength = w;
                             richTextBox.SelectionColor = Phrase;
-                            Color bgc = richTextBox.BackColor;
-                            richTextBox.SelectionBackColor = bgc;
+                            richTextBox.SelectionBackColor = richTextBox.BackColor;
 
 
                         }
@@ -495,8 +487,7 @@ namespace Editor
                             {
                                 richTextBox.SelectionStart = lineStart;
                                 richTextBox.SelectionLength = length;
-                                Color yel = Color.Yellow;
-                                richTextBox.SelectionBackColor = yel;
+                                richTextBox.SelectionBackColor = Color.Yellow;
                                 continue;
                             }
                         }
@@ -506,8 +497,7 @@ namespace Editor
                     // reset the line background
                     richTextBox.SelectionStart = lineStart;
                     richTextBox.SelectionLength = length;
-                    Color whit = Color.White;
-                    richTextBox.SelectionBackColor = whit;
+                    richTextBox.SelectionBackColor = Color.White;
                 }
           }
         }
@@ -894,8 +884,7 @@ namespace Editor
         
         private void autoWordSelectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Boolean autoWordSel = richTextBox.AutoWordSelection;
-            richTextBox.AutoWordSelection = !autoWordSel;
+            richTextBox.AutoWordSelection = !richTextBox.AutoWordSelection;
             autoWordSelectionToolStripMenuItem.Checked = richTextBox.AutoWordSelection;
         }
 
@@ -1075,15 +1064,11 @@ namespace Editor
 
         private void reportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Boolean rpt = reportToolStripMenuItem.Checked;
-            
-            reportToolStripMenuItem.Checked = !rpt;
+            reportToolStripMenuItem.Checked = !reportToolStripMenuItem.Checked;
         }
         private void machCaseToolStripMenuItem_Click(object sender, EventArgs e)
         {            
-            Boolean caseMatch = machCaseToolStripMenuItem.Checked;
-            
-            machCaseToolStripMenuItem.Checked = !caseMatch;
+            machCaseToolStripMenuItem.Checked = !machCaseToolStripMenuItem.Checked;
         }
 
 
